@@ -2,7 +2,7 @@ using EMCAdapter.Base.Enums;
 using EMCAdapter.Base.Models.Front;
 using System.Collections.Generic;
 using UMKBCoreAPI.Models.Api.Responses;
-using static EMCAdapter.Base.Models.Front.CreationPattern;
+using EMCAdapter.Base.Models.Front.CreationPattern;
 
 namespace EMCAdapter.Base.Interfaces;
 
