@@ -6,6 +6,7 @@ using EMCAdapter.Base.Models.Api.Request.Shared.Satellite;
 using EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table;
 using EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual;
 using EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared;
+using EMCAdapter.Base.Models.Front.CreationPattern;
 using Xunit;
 
 namespace EMCAdapter.Base.Tests
@@ -94,6 +95,18 @@ namespace EMCAdapter.Base.Tests
             var ratio = Assert.Single(satellite.ValueRatioUnits);
             Assert.Equal((120d, 80d, 56L), (ratio.Value1, ratio.Value2, ratio.Unit));
             Assert.Null(satellite.ValueRangeUnits);
+
+            // A creation pattern element binds each value shape's "units" through its constructor.
+            const string pattern = """
+                {"name":"pressure","parents":[],"type":0,"satelliteData":{"valueUnits":[{"valueType":2,"units":[{}]}],
+                 "valueRangeUnits":[{"value1Type":2,"value2Type":2,"units":[{}]}],"valueRatioUnits":[{"value1Type":2,"value2Type":2,"units":[{}]}],
+                 "valueRatio2Units":[{"value1Type":2,"value2Type":2,"units":[{},{}]}]}}
+                """;
+            var shapes = JsonSerializer.Deserialize<CreationElement>(pattern, JsonSerializerOptions.Web).SatelliteData;
+            Assert.Single(Assert.Single(shapes.ValueUnits).Units);
+            Assert.Single(Assert.Single(shapes.ValueRangeUnits).Units);
+            Assert.Single(Assert.Single(shapes.ValueRatioUnits).Units);
+            Assert.Equal(2, Assert.Single(shapes.ValueRatio2Units).Units.Count);
         }
     }
 }

@@ -32,15 +32,14 @@ namespace EMCAdapter.Base.Models.Front.CreationPattern.Satellite.Table
         public List<UnitCreation> Units => units;
 
         /// <summary>
-        /// The list parameter is named unit while the serialized member is units, so the
-        /// constructor stores whatever list it is given as is, null included.
+        /// The constructor stores whatever unit list it is given as is, null included.
         /// </summary>
         [JsonConstructor]
-        public ValueRangeCreation(DataType value1Type, DataType value2Type, List<UnitCreation> unit)
+        public ValueRangeCreation(DataType value1Type, DataType value2Type, List<UnitCreation> units)
         {
             this.value1Type = value1Type;
             this.value2Type = value2Type;
-            units = unit;
+            this.units = units;
         }
     }
 }

@@ -36,11 +36,11 @@ namespace EMCAdapter.Base.Models.Front.CreationPattern.Satellite.Table
         /// list show through Units.
         /// </summary>
         [JsonConstructor]
-        public ValueRatio2Creation(DataType value1Type, DataType value2Type, List<UnitCreation> unit)
+        public ValueRatio2Creation(DataType value1Type, DataType value2Type, List<UnitCreation> units)
         {
             this.value1Type = value1Type;
             this.value2Type = value2Type;
-            units = unit;
+            this.units = units;
         }
     }
 }

@@ -34,11 +34,11 @@ namespace EMCAdapter.Base.Models.Front.CreationPattern.Satellite.Table
         /// A null unit list is stored as null; nothing here replaces it with an empty list.
         /// </summary>
         [JsonConstructor]
-        public ValueRatioCreation(DataType value1Type, DataType value2Type, List<UnitCreation> unit)
+        public ValueRatioCreation(DataType value1Type, DataType value2Type, List<UnitCreation> units)
         {
             this.value1Type = value1Type;
             this.value2Type = value2Type;
-            units = unit;
+            this.units = units;
         }
     }
 }

@@ -28,10 +28,10 @@ namespace EMCAdapter.Base.Models.Front.CreationPattern.Satellite.Table
         /// The unit list passed in is stored without a copy or null check.
         /// </summary>
         [JsonConstructor]
-        public ValueUnitCreation(DataType valueType, List<UnitCreation> unit)
+        public ValueUnitCreation(DataType valueType, List<UnitCreation> units)
         {
             this.valueType = valueType;
-            units = unit;
+            this.units = units;
         }
     }
 }
