@@ -73,8 +73,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table
         /// </summary>
         public static explicit operator ValueConcept(ValueConceptAdapter obj)
         {
-            var result = new ValueConcept(obj.Value, obj.Lib, obj.Id);
-            return result;
+            return new ValueConcept(obj.Value, obj.Lib, obj.Id);
         }
 
         /// <summary>
@@ -83,8 +82,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table
         /// </summary>
         public static explicit operator ValueConceptAdapter(ValueConcept obj)
         {
-            var result = new ValueConceptAdapter(obj.Value, obj.Lib, obj.Id);
-            return result;
+            return new ValueConceptAdapter(obj.Value, obj.Lib, obj.Id);
         }
     }
 }

@@ -73,8 +73,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table
         /// </summary>
         public static explicit operator ValueRangeUnit(ValueRangeUnitAdapter obj)
         {
-            var result = new ValueRangeUnit(obj.value1, obj.value2, obj.Unit);
-            return result;
+            return new ValueRangeUnit(obj.value1, obj.value2, obj.Unit);
         }
 
         /// <summary>
@@ -82,8 +81,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table
         /// </summary>
         public static explicit operator ValueRangeUnitAdapter(ValueRangeUnit obj)
         {
-            var result = new ValueRangeUnitAdapter(obj.Value1, obj.Value2, obj.Unit);
-            return result;
+            return new ValueRangeUnitAdapter(obj.Value1, obj.Value2, obj.Unit);
         }
     }
 }

@@ -72,8 +72,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table
         /// </summary>
         public static explicit operator ValueRatio2Unit(ValueRatio2UnitAdapter obj)
         {
-            var result = new ValueRatio2Unit(obj.value1, obj.value2, obj.Unit);
-            return result;
+            return new ValueRatio2Unit(obj.value1, obj.value2, obj.Unit);
         }
 
         /// <summary>
@@ -81,8 +80,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table
         /// </summary>
         public static explicit operator ValueRatio2UnitAdapter(ValueRatio2Unit obj)
         {
-            var result = new ValueRatio2UnitAdapter(obj.Value1, obj.Value2, obj.Unit);
-            return result;
+            return new ValueRatio2UnitAdapter(obj.Value1, obj.Value2, obj.Unit);
         }
     }
 }

@@ -67,8 +67,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table
         /// </summary>
         public static explicit operator ValueRatioUnit(ValueRatioUnitAdapter obj)
         {
-            var result = new ValueRatioUnit(obj.value1, obj.value2, obj.Unit);
-            return result;
+            return new ValueRatioUnit(obj.value1, obj.value2, obj.Unit);
         }
 
         /// <summary>
@@ -76,8 +75,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table
         /// </summary>
         public static explicit operator ValueRatioUnitAdapter(ValueRatioUnit obj)
         {
-            var result = new ValueRatioUnitAdapter(obj.Value1, obj.Value2, obj.Unit);
-            return result;
+            return new ValueRatioUnitAdapter(obj.Value1, obj.Value2, obj.Unit);
         }
     }
 }

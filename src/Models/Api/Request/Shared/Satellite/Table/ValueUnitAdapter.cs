@@ -61,8 +61,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table
         /// </summary>
         public static explicit operator ValueUnit(ValueUnitAdapter obj)
         {
-            var result = new ValueUnit(obj.Value, obj.Unit);
-            return result;
+            return new ValueUnit(obj.Value, obj.Unit);
         }
 
         /// <summary>
@@ -70,8 +69,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Table
         /// </summary>
         public static explicit operator ValueUnitAdapter(ValueUnit obj)
         {
-            var result = new ValueUnitAdapter(obj.Value, obj.Unit);
-            return result;
+            return new ValueUnitAdapter(obj.Value, obj.Unit);
         }
     }
 }

@@ -76,8 +76,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
                 }
             }
             // The Box cast reads members without a null check, so a null box throws here.
-            var result = new Anotation(obj.Id, obj.IsScrowd, obj.Layer, obj.CategoryIndex, segmentations, (Box)obj.Box, obj.Area);
-            return result;
+            return new Anotation(obj.Id, obj.IsScrowd, obj.Layer, obj.CategoryIndex, segmentations, (Box)obj.Box, obj.Area);
         }
 
         /// <summary>
@@ -100,8 +99,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
                     segmentations.Add((SegmentationAdapter)item);
                 }
             }
-            var result = new AnotationAdapter(obj.Id, obj.IsScrowd, obj.Layer, obj.CategoryIndex, segmentations, (BoxAdapter)obj.Box, obj.Area);
-            return result;
+            return new AnotationAdapter(obj.Id, obj.IsScrowd, obj.Layer, obj.CategoryIndex, segmentations, (BoxAdapter)obj.Box, obj.Area);
         }
     }
 }

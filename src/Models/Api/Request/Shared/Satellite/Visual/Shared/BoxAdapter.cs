@@ -45,8 +45,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
         /// </summary>
         public static explicit operator Box(BoxAdapter obj)
         {
-            var result = new Box(obj.TopLeftX, obj.TopLeftY, obj.Width, obj.Height);
-            return result;
+            return new Box(obj.TopLeftX, obj.TopLeftY, obj.Width, obj.Height);
         }
 
         /// <summary>
@@ -54,8 +53,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
         /// </summary>
         public static explicit operator BoxAdapter(Box obj)
         {
-            var result = new BoxAdapter(obj.TopLeftX, obj.TopLeftY, obj.Width, obj.Height);
-            return result;
+            return new BoxAdapter(obj.TopLeftX, obj.TopLeftY, obj.Width, obj.Height);
         }
     }
 }

@@ -65,8 +65,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
         /// </summary>
         public static explicit operator Categori(CategoriAdapter obj)
         {
-            var result = new Categori(obj.Lib, obj.Id, obj.Name);
-            return result;
+            return new Categori(obj.Lib, obj.Id, obj.Name);
         }
 
         /// <summary>
@@ -74,8 +73,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
         /// </summary>
         public static explicit operator CategoriAdapter(Categori obj)
         {
-            var result = new CategoriAdapter(obj.Lib, obj.Id, obj.Name);
-            return result;
+            return new CategoriAdapter(obj.Lib, obj.Id, obj.Name);
         }
     }
 }

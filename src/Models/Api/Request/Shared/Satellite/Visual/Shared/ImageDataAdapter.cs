@@ -43,9 +43,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
         /// </summary>
         public static explicit operator ImageData(ImageDataAdapter obj)
         {
-            var result = new ImageData(obj.Layer, obj.Width, obj.Height, obj.Name);
-
-            return result;
+            return new ImageData(obj.Layer, obj.Width, obj.Height, obj.Name);
         }
 
         /// <summary>
@@ -53,8 +51,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
         /// </summary>
         public static explicit operator ImageDataAdapter(ImageData obj)
         {
-            var result = new ImageDataAdapter(obj.Layer, obj.Width, obj.Height, obj.Name);
-            return result;
+            return new ImageDataAdapter(obj.Layer, obj.Width, obj.Height, obj.Name);
         }
 
     }

@@ -76,8 +76,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
                 }
             }
 
-            var result = new PickOut(obj.Serial, obj.SerialName, imageDatas, anotations);
-            return result;
+            return new PickOut(obj.Serial, obj.SerialName, imageDatas, anotations);
         }
 
         /// <summary>
@@ -112,8 +111,7 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
                 }
             }
 
-            var result = new PickOutAdapter(obj.Serial, obj.SerialName, imageDatas, anotations);
-            return result;
+            return new PickOutAdapter(obj.Serial, obj.SerialName, imageDatas, anotations);
         }
     }
 }

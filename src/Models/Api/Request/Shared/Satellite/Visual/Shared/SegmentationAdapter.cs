@@ -40,14 +40,12 @@ namespace EMCAdapter.Base.Models.Api.Request.Shared.Satellite.Visual.Shared
         /// </summary>
         public static explicit operator Segmentation(SegmentationAdapter obj)
         {
-            var result = new Segmentation(obj.Count, obj.X, obj.Y);
-            return result;
+            return new Segmentation(obj.Count, obj.X, obj.Y);
         }
 
         public static explicit operator SegmentationAdapter(Segmentation obj)
         {
-            var result = new SegmentationAdapter(obj.Count, obj.X, obj.Y);
-            return result;
+            return new SegmentationAdapter(obj.Count, obj.X, obj.Y);
         }
     }
 }
