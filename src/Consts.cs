@@ -82,10 +82,7 @@ namespace EMCAdapter.Base
 
         public const int MODELLING_USER = 1001721;
 
-        /// <summary>
-        /// Same value as EMC_FIELDS_LIB.
-        /// </summary>
-        public const UInt16 CONTEXT_LIB0 = 81;
+        public const UInt16 CONTEXT_LIB0 = EMC_FIELDS_LIB;
         public const UInt16 CONTEXT_LIB1 = 912;
 
         /// <summary>
@@ -95,16 +92,16 @@ namespace EMCAdapter.Base
         /// </summary>
         public static HashSet<UInt16> LOCALIZATION_LIBS = new HashSet<UInt16>
         {
-            1,  // тела и области тела
+            BODY_PARTS_AND_AREAS_LIB,  // тела и области тела
             3,  // ландмарки
             4,  // ремаркоры
             5, // пивоты
-            6, // органы и части органов
-            16, // кости
+            ORGANS_LIB, // органы и части органов
+            SKELETON_LIB, // кости
             17, // связки
             18, // связки и элементы суставов
             19, // мышцы, мышечные группы и элементы
-            20, // слоистые ткани и другие анатомические образования
+            LAYERED_TISSUES_AND_OTHER_ANATOMICAL_FORMATIONS_LIB, // слоистые ткани и другие анатомические образования
             51, // эндопротезы 
         };
         /// <summary>
