@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using EMCAdapter.Base.Enums;
 using EMCAdapter.Base.Models.Api.Request.Shared;
+using EMCAdapter.Base.Models.Api.Request.Shared.Satellite;
 using UMKBCoreAPI.Common;
 
 namespace EMCAdapter.Base.Models.Front.Shared
@@ -16,7 +17,7 @@ namespace EMCAdapter.Base.Models.Front.Shared
         public string Name { get; set; }
         public double? Value { get; set; }
         public List<ClarificationInterface> Clarifications { get; set; }
-        public EMCAdapter.Base.Models.Api.Request.Shared.Satellite.ContainerAdapter SatelliteData { get; set; }
+        public ContainerAdapter SatelliteData { get; set; }
         public CreationElementType Type { get; set; }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using EMCAdapter.Base.Enums;
 using EMCAdapter.Base.Models.Api.Request.Shared;
+using EMCAdapter.Base.Models.Api.Request.Shared.Satellite;
 using System.Runtime.Serialization;
 using System.Text.Json.Serialization;
 
@@ -18,13 +19,13 @@ namespace EMCAdapter.Base.Models.Front.Shared
         public string Name { get; set; }
         public string Text { get; set; }
         public List<EventInterface> Events { get; set; }
-        public EMCAdapter.Base.Models.Api.Request.Shared.Satellite.ProtocolContainerAdapter SatelliteData { get; set; }
-        public EMCAdapter.Base.Models.Api.Request.Shared.ObjectConcept Patient { get; set; }
+        public ProtocolContainerAdapter SatelliteData { get; set; }
+        public ObjectConcept Patient { get; set; }
         public DateTime? Date { get; set; }
         public RecordStatus Status { get; set; }
-        public EMCAdapter.Base.Models.Api.Request.Shared.ObjectConcept Clinic { get; set; }
-        public EMCAdapter.Base.Models.Api.Request.Shared.ObjectConcept Department { get; set; }
-        public EMCAdapter.Base.Models.Api.Request.Shared.ObjectConcept Author { get; set; }
+        public ObjectConcept Clinic { get; set; }
+        public ObjectConcept Department { get; set; }
+        public ObjectConcept Author { get; set; }
         public string HeaderId { get; set; }
         public ProtocolType Type { get; set; }
         public bool CanEdit { get; set; }
