@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using EMCAdapter.Base.Models.Front;
+using EMCAdapter.Base.Models.Front.Shared;
 
 namespace EMCAdapter.Base
 {
@@ -36,7 +37,7 @@ namespace EMCAdapter.Base
             {
                 // The numeric key becomes the group id string, e.g. 10081 gives "10081", matching
                 // Consts.COMPLAINTS.
-                ProtocolGroup protocolGroup = new ProtocolGroup(kp.Value, kp.Key.ToString(), new List<Models.Front.Shared.ProtocolInterface>());
+                ProtocolGroup protocolGroup = new ProtocolGroup(kp.Value, kp.Key.ToString(), new List<ProtocolInterface>());
                 protocolGroups.Add(protocolGroup);
                 map.Add(kp.Key, protocolGroup);
             }
